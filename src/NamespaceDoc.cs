@@ -1,0 +1,9 @@
+namespace Shell.NET.Ascii
+{
+	/// <summary>
+	/// Empty class: it declares no members, fields or methods at all.
+	/// </summary>
+	class NamespaceDoc
+	{
+	}
+}
