@@ -1,0 +1,2 @@
+namespace LR.Xml {
+}
