@@ -84,7 +84,7 @@ public class App : CmdLineApp {
     private string GetCode(int code)
     {
         // Zero-pads to three characters so the columns align; longer results stay unchanged.
-        return StdLib.Format((long) code, m_optBase).PadLeft(3, '0');
+        return StdLib.Format(code, m_optBase).PadLeft(3, '0');
     }
 
     private string GetChar(int code)
